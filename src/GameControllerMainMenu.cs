@@ -239,8 +239,7 @@ public class GameControllerMainMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Same hint rules as UnlockNextLevel without unlocking anything. With two stars it uses the
-    /// digit swap instead of the singular string.
+    /// Same hint rules as UnlockNextLevel without unlocking anything.
     /// </summary>
     public void SetUnlockNextLevelText()
     {
@@ -256,7 +255,7 @@ public class GameControllerMainMenu : MonoBehaviour
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] == 2 && Variables.isLevelUnlocked[i] == 0)
             {
-                unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevel.Replace('3', '1');
+                unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevelSingular;
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] >= 3 && Variables.isLevelUnlocked[i] == 0)
             {
