@@ -12,7 +12,7 @@ public static class Scenes
     /// <summary>
     /// The space between two cards of the level menu.
     /// </summary>
-    public const float cardWidth = 1000f;
+    private const float cardWidth = 1000f;
 
     /// <summary>
     /// Sets world one's progress as the finished games left it: the i-th "STARS:POINTS" pair is card i's

@@ -18,7 +18,7 @@ namespace UnityEngine
         /// <summary>
         /// The seconds of the clock that one frame lasts.
         /// </summary>
-        public const float frameSeconds = 1f / 60f;
+        private const float frameSeconds = 1f / 60f;
 
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static int frameCount;

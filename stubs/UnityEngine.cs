@@ -278,7 +278,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime => FrameLoop.frameSeconds;
     }
 
     /// <summary>
