@@ -63,7 +63,7 @@ public static class Scenes
             mainMenu.levels[i] = card;
             mainMenu.mainMenuLevelOneBigStars[i] = Child(card, "Big stars");
             for (int star = 1; star <= 5; star++)
-                Child(mainMenu.mainMenuLevelOneBigStars[i], "Big star " + star).SetActive(false);
+                Hidden(Child(mainMenu.mainMenuLevelOneBigStars[i], "Big star " + star));
             mainMenu.mainMenuStarsInLevel[i] = Child(card, "Star fill").AddComponent<Image>();
             mainMenu.numberOfStars[i] = Child(card, "Stars").AddComponent<Text>();
             mainMenu.pointsToNextStarText[i] = Child(card, "Points to next star").AddComponent<Text>();
@@ -71,12 +71,9 @@ public static class Scenes
                 continue;
 
             mainMenu.unlockNextLevelText[i - 1] = Child(card, "Unlock hint").AddComponent<Text>();
-            mainMenu.starsInfoCards[i - 1] = Child(card, "Stars card");
-            mainMenu.nextStarInfoCards[i - 1] = Child(card, "Next star card");
-            mainMenu.playButtons[i - 1] = Child(card, "Play button");
-            mainMenu.starsInfoCards[i - 1].SetActive(false);
-            mainMenu.nextStarInfoCards[i - 1].SetActive(false);
-            mainMenu.playButtons[i - 1].SetActive(false);
+            mainMenu.starsInfoCards[i - 1] = Hidden(Child(card, "Stars card"));
+            mainMenu.nextStarInfoCards[i - 1] = Hidden(Child(card, "Next star card"));
+            mainMenu.playButtons[i - 1] = Hidden(Child(card, "Play button"));
             mainMenu.locks[i - 1] = Child(card, "Lock");
             mainMenu.locks[i - 1].AddComponent<Animation>();
         }
@@ -86,14 +83,11 @@ public static class Scenes
         mainMenu.gameControllerMenu.menuManagerScript = mainMenu.menuManagerScript;
         mainMenu.gameControllerMenu.menus = new GameControllerMenu.Menus
         {
-            characterMenu = new GameObject("Character menu"),
-            settingsSubMenu = new GameObject("Settings submenu"),
-            rateUsMenu = new GameObject("Rate us menu")
+            characterMenu = Hidden(new GameObject("Character menu")),
+            settingsSubMenu = Hidden(new GameObject("Settings submenu")),
+            rateUsMenu = Hidden(new GameObject("Rate us menu"))
         };
         mainMenu.gameControllerMenu.menus.characterMenu.AddComponent<CharacterMenu>();
-        mainMenu.gameControllerMenu.menus.characterMenu.SetActive(false);
-        mainMenu.gameControllerMenu.menus.settingsSubMenu.SetActive(false);
-        mainMenu.gameControllerMenu.menus.rateUsMenu.SetActive(false);
 
         SoundManager soundManager = new GameObject("SoundManager").AddComponent<SoundManager>();
         soundManager.levelUnlockSound = Child(soundManager.gameObject, "Level unlock sound").AddComponent<AudioSource>();
@@ -146,5 +140,11 @@ public static class Scenes
         GameObject child = new GameObject(name);
         child.transform.SetParent(parent.transform);
         return child;
+    }
+
+    private static GameObject Hidden(GameObject hiddenObject)
+    {
+        hiddenObject.SetActive(false);
+        return hiddenObject;
     }
 }

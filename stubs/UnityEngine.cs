@@ -104,9 +104,9 @@ namespace UnityEngine
         /// </summary>
         public void SetActive(bool value)
         {
-            List<MonoBehaviour> disabled = SelfAndChildren().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.awoken).ToList();
+            List<MonoBehaviour> disabled = value ? new List<MonoBehaviour>() : SelfAndChildren().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.awoken).ToList();
             activeSelf = value;
-            if (!value) disabled.ForEach(b => b.Call("OnDisable"));
+            disabled.ForEach(b => b.Call("OnDisable"));
         }
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
