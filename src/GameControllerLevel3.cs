@@ -17,7 +17,7 @@ public class GameControllerLevel3 : GameControllerBaseClass
     /// hiddenObjectsInThisGame as used by the switch below. For example, "Doll" 8 gives index 0 and
     /// "Dragonfly" 51 gives index 43. Keep both in step when adding or reordering items.
     /// </summary>
-    static Dictionary<string, int> db = new Dictionary<string, int>()
+    static Dictionary<string, int> itemNumbers = new Dictionary<string, int>()
     {
         { "Doll", 8 },
         { "Axe", 9 },

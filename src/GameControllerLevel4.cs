@@ -17,7 +17,7 @@ public class GameControllerLevel4 : GameControllerBaseClass
     /// the switch. For example, "Sword" 8 gives index 0 and "Magnifying glass" 52 gives index 44.
     /// Names here must match the queue keys exactly, including case, such as "Clay jar".
     /// </summary>
-    static Dictionary<string, int> dc = new Dictionary<string, int>()
+    static Dictionary<string, int> itemNumbers = new Dictionary<string, int>()
     {
         {"Sword", 8},
         { "Ball of yarn", 9 },

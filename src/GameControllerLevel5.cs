@@ -18,7 +18,7 @@ public class GameControllerLevel5 : GameControllerBaseClass
     /// switch. For example, "Compass" 8 gives index 0 and "Chameleon" 53 gives index 45, so the
     /// array needs at least 46 entries.
     /// </summary>
-    static Dictionary<string, int> dd = new Dictionary<string, int>()
+    static Dictionary<string, int> itemNumbers = new Dictionary<string, int>()
     {
         { "Compass", 8 },
         { "Starfish", 9 },
