@@ -89,190 +89,143 @@ public class GameControllerLevel4 : GameControllerBaseClass
                 // would make the following enabled assignment throw, and then the removal below
                 // would not run.
                 case "Sword":
-                    Collider2D swordCollider = hiddenObjectsInThisGame[0].GetComponent<Collider2D>();
-                    swordCollider.enabled = true;
+                    hiddenObjectsInThisGame[0].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Ball of yarn":
-                    Collider2D yarnCollider = hiddenObjectsInThisGame[1].GetComponent<Collider2D>();
-                    yarnCollider.enabled = true;
+                    hiddenObjectsInThisGame[1].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Clay jar":
-                    Collider2D clayJarCollider = hiddenObjectsInThisGame[2].GetComponent<Collider2D>();
-                    clayJarCollider.enabled = true;
+                    hiddenObjectsInThisGame[2].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Chest":
-                    Collider2D chestCollider = hiddenObjectsInThisGame[3].GetComponent<Collider2D>();
-                    chestCollider.enabled = true;
+                    hiddenObjectsInThisGame[3].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Chimpanzee god":
-                    Collider2D chimpanzeeGodCollider = hiddenObjectsInThisGame[4].GetComponent<Collider2D>();
-                    chimpanzeeGodCollider.enabled = true;
+                    hiddenObjectsInThisGame[4].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Djembe":
-                    Collider2D djembeCollider = hiddenObjectsInThisGame[5].GetComponent<Collider2D>();
-                    djembeCollider.enabled = true;
+                    hiddenObjectsInThisGame[5].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Shield":
-                    Collider2D shieldCollider = hiddenObjectsInThisGame[6].GetComponent<Collider2D>();
-                    shieldCollider.enabled = true;
+                    hiddenObjectsInThisGame[6].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Map":
-                    Collider2D mapCollider = hiddenObjectsInThisGame[7].GetComponent<Collider2D>();
-                    mapCollider.enabled = true;
+                    hiddenObjectsInThisGame[7].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Laundry basket":
-                    Collider2D laundryBasketCollider = hiddenObjectsInThisGame[8].GetComponent<Collider2D>();
-                    laundryBasketCollider.enabled = true;
+                    hiddenObjectsInThisGame[8].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Scissors":
-                    Collider2D scissorsCollider = hiddenObjectsInThisGame[9].GetComponent<Collider2D>();
-                    scissorsCollider.enabled = true;
+                    hiddenObjectsInThisGame[9].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Saw":
-                    Collider2D sawCollider = hiddenObjectsInThisGame[10].GetComponent<Collider2D>();
-                    sawCollider.enabled = true;
+                    hiddenObjectsInThisGame[10].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Poncho":
-                    Collider2D ponchoCollider = hiddenObjectsInThisGame[11].GetComponent<Collider2D>();
-                    ponchoCollider.enabled = true;
+                    hiddenObjectsInThisGame[11].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Birdcage":
-                    Collider2D birdcageCollider = hiddenObjectsInThisGame[12].GetComponent<Collider2D>();
-                    birdcageCollider.enabled = true;
+                    hiddenObjectsInThisGame[12].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Padlock":
-                    Collider2D padlockCollider = hiddenObjectsInThisGame[13].GetComponent<Collider2D>();
-                    padlockCollider.enabled = true;
+                    hiddenObjectsInThisGame[13].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Lantern":
-                    Collider2D lanternCollider = hiddenObjectsInThisGame[14].GetComponent<Collider2D>();
-                    lanternCollider.enabled = true;
+                    hiddenObjectsInThisGame[14].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Diary":
-                    Collider2D diaryCollider = hiddenObjectsInThisGame[15].GetComponent<Collider2D>();
-                    diaryCollider.enabled = true;
+                    hiddenObjectsInThisGame[15].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Ancient statue":
-                    Collider2D ancientStatueCollider = hiddenObjectsInThisGame[16].GetComponent<Collider2D>();
-                    ancientStatueCollider.enabled = true;
+                    hiddenObjectsInThisGame[16].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Fireplace shovel":
-                    Collider2D fireplaceShovelCollider = hiddenObjectsInThisGame[17].GetComponent<Collider2D>();
-                    fireplaceShovelCollider.enabled = true;
+                    hiddenObjectsInThisGame[17].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Bow":
-                    Collider2D bowCollider = hiddenObjectsInThisGame[18].GetComponent<Collider2D>();
-                    bowCollider.enabled = true;
+                    hiddenObjectsInThisGame[18].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Hourglass":
-                    Collider2D hourglassCollider = hiddenObjectsInThisGame[19].GetComponent<Collider2D>();
-                    hourglassCollider.enabled = true;
+                    hiddenObjectsInThisGame[19].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Skulls":
-                    Collider2D skullsCollider = hiddenObjectsInThisGame[20].GetComponent<Collider2D>();
-                    skullsCollider.enabled = true;
+                    hiddenObjectsInThisGame[20].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Pyramid":
-                    Collider2D pyramidCollider = hiddenObjectsInThisGame[21].GetComponent<Collider2D>();
-                    pyramidCollider.enabled = true;
+                    hiddenObjectsInThisGame[21].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Boots":
-                    Collider2D bootsCollider = hiddenObjectsInThisGame[22].GetComponent<Collider2D>();
-                    bootsCollider.enabled = true;
+                    hiddenObjectsInThisGame[22].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Goblet":
-                    Collider2D gobletCollider = hiddenObjectsInThisGame[23].GetComponent<Collider2D>();
-                    gobletCollider.enabled = true;
+                    hiddenObjectsInThisGame[23].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Tea kettle":
-                    Collider2D teaKettleCollider = hiddenObjectsInThisGame[24].GetComponent<Collider2D>();
-                    teaKettleCollider.enabled = true;
+                    hiddenObjectsInThisGame[24].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Binoculars":
-                    Collider2D binocularsCollider = hiddenObjectsInThisGame[25].GetComponent<Collider2D>();
-                    binocularsCollider.enabled = true;
+                    hiddenObjectsInThisGame[25].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Coconuts":
-                    Collider2D coconutsCollider = hiddenObjectsInThisGame[26].GetComponent<Collider2D>();
-                    coconutsCollider.enabled = true;
+                    hiddenObjectsInThisGame[26].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Spyglass":
-                    Collider2D spyglassCollider = hiddenObjectsInThisGame[27].GetComponent<Collider2D>();
-                    spyglassCollider.enabled = true;
+                    hiddenObjectsInThisGame[27].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Sombrero":
-                    Collider2D sombreroCollider = hiddenObjectsInThisGame[28].GetComponent<Collider2D>();
-                    sombreroCollider.enabled = true;
+                    hiddenObjectsInThisGame[28].GetComponent<Collider2D>().enabled = true;
                     break;
                 // This level also has a "Perfume" item, at index 29. The value is local to this
                 // class and separate from any other level's table.
                 case "Perfume":
-                    Collider2D perfumeCollider = hiddenObjectsInThisGame[29].GetComponent<Collider2D>();
-                    perfumeCollider.enabled = true;
+                    hiddenObjectsInThisGame[29].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Red stone":
-                    Collider2D redStoneCollider = hiddenObjectsInThisGame[30].GetComponent<Collider2D>();
-                    redStoneCollider.enabled = true;
+                    hiddenObjectsInThisGame[30].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Comb":
-                    Collider2D combCollider = hiddenObjectsInThisGame[31].GetComponent<Collider2D>();
-                    combCollider.enabled = true;
+                    hiddenObjectsInThisGame[31].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Butterfly":
-                    Collider2D buttefryColider = hiddenObjectsInThisGame[32].GetComponent<Collider2D>();
-                    buttefryColider.enabled = true;
+                    hiddenObjectsInThisGame[32].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Mask":
-                    Collider2D maskColider = hiddenObjectsInThisGame[33].GetComponent<Collider2D>();
-                    maskColider.enabled = true;
+                    hiddenObjectsInThisGame[33].GetComponent<Collider2D>().enabled = true;
                     break;
-                // The local variable name here does not matter. What matters is that index 34
-                // holds the candlestick object.
                 case "Candlestick":
-                    Collider2D ballloonColider = hiddenObjectsInThisGame[34].GetComponent<Collider2D>();
-                    ballloonColider.enabled = true;
+                    hiddenObjectsInThisGame[34].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Cockroach":
-                    Collider2D cockroachColider = hiddenObjectsInThisGame[35].GetComponent<Collider2D>();
-                    cockroachColider.enabled = true;
+                    hiddenObjectsInThisGame[35].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Arrow":
-                    Collider2D arrowColider = hiddenObjectsInThisGame[36].GetComponent<Collider2D>();
-                    arrowColider.enabled = true;
+                    hiddenObjectsInThisGame[36].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Pineapple":
-                    Collider2D pineappleColider = hiddenObjectsInThisGame[37].GetComponent<Collider2D>();
-                    pineappleColider.enabled = true;
+                    hiddenObjectsInThisGame[37].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Bananas":
-                    Collider2D bananasColider = hiddenObjectsInThisGame[38].GetComponent<Collider2D>();
-                    bananasColider.enabled = true;
+                    hiddenObjectsInThisGame[38].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Gun":
-                    Collider2D gunColider = hiddenObjectsInThisGame[39].GetComponent<Collider2D>();
-                    gunColider.enabled = true;
+                    hiddenObjectsInThisGame[39].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Jewelry bag":
-                    Collider2D jeweBagColider = hiddenObjectsInThisGame[40].GetComponent<Collider2D>();
-                    jeweBagColider.enabled = true;
+                    hiddenObjectsInThisGame[40].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Toucan":
-                    Collider2D toucanColider = hiddenObjectsInThisGame[41].GetComponent<Collider2D>();
-                    toucanColider.enabled = true;
+                    hiddenObjectsInThisGame[41].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Mushrooms":
-                    Collider2D mushroomColider = hiddenObjectsInThisGame[42].GetComponent<Collider2D>();
-                    mushroomColider.enabled = true;
+                    hiddenObjectsInThisGame[42].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Compass":
-                    Collider2D compassColider = hiddenObjectsInThisGame[43].GetComponent<Collider2D>();
-                    compassColider.enabled = true;
+                    hiddenObjectsInThisGame[43].GetComponent<Collider2D>().enabled = true;
                     break;
                 // Last case, index 44. Adding an item means adding a table entry with value 52 + 1
                 // and a case with index 45, and making sure the scene array has that object.
                 case "Magnifying glass":
-                    Collider2D magnifyingGlassColider = hiddenObjectsInThisGame[44].GetComponent<Collider2D>();
-                    magnifyingGlassColider.enabled = true;
+                    hiddenObjectsInThisGame[44].GetComponent<Collider2D>().enabled = true;
                     break;
             }
             // The key is removed whether or not a case matched, so a misspelled queue key is

@@ -110,191 +110,144 @@ public class GameControllerLevel5 : GameControllerBaseClass
                 // that object makes the enabled assignment throw before the removal runs, leaving
                 // the item at the front of the queue.
                 case "Compass":
-                    Collider2D compassCollider = hiddenObjectsInThisGame[0].GetComponent<Collider2D>();
-                    compassCollider.enabled = true;
+                    hiddenObjectsInThisGame[0].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Starfish":
-                    Collider2D starfishCollider = hiddenObjectsInThisGame[1].GetComponent<Collider2D>();
-                    starfishCollider.enabled = true;
+                    hiddenObjectsInThisGame[1].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Hand mirror":
-                    Collider2D handMirrorCollider = hiddenObjectsInThisGame[2].GetComponent<Collider2D>();
-                    handMirrorCollider.enabled = true;
+                    hiddenObjectsInThisGame[2].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Sack of gold":
-                    Collider2D sackOfGoldCollider = hiddenObjectsInThisGame[3].GetComponent<Collider2D>();
-                    sackOfGoldCollider.enabled = true;
+                    hiddenObjectsInThisGame[3].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Crown":
-                    Collider2D crownCollider = hiddenObjectsInThisGame[4].GetComponent<Collider2D>();
-                    crownCollider.enabled = true;
+                    hiddenObjectsInThisGame[4].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Shield":
-                    Collider2D shieldCollider = hiddenObjectsInThisGame[5].GetComponent<Collider2D>();
-                    shieldCollider.enabled = true;
+                    hiddenObjectsInThisGame[5].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Hat":
-                    Collider2D hatCollider = hiddenObjectsInThisGame[6].GetComponent<Collider2D>();
-                    hatCollider.enabled = true;
+                    hiddenObjectsInThisGame[6].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Horn":
-                    Collider2D hornCollider = hiddenObjectsInThisGame[7].GetComponent<Collider2D>();
-                    hornCollider.enabled = true;
+                    hiddenObjectsInThisGame[7].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Papaya":
-                    Collider2D papayaCollider = hiddenObjectsInThisGame[8].GetComponent<Collider2D>();
-                    papayaCollider.enabled = true;
+                    hiddenObjectsInThisGame[8].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Doll":
-                    Collider2D dollCollider = hiddenObjectsInThisGame[9].GetComponent<Collider2D>();
-                    dollCollider.enabled = true;
+                    hiddenObjectsInThisGame[9].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Wrench":
-                    Collider2D wrenchCollider = hiddenObjectsInThisGame[10].GetComponent<Collider2D>();
-                    wrenchCollider.enabled = true;
+                    hiddenObjectsInThisGame[10].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Teddy bear":
-                    Collider2D teddyBearCollider = hiddenObjectsInThisGame[11].GetComponent<Collider2D>();
-                    teddyBearCollider.enabled = true;
+                    hiddenObjectsInThisGame[11].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Bell":
-                    Collider2D bellCollider = hiddenObjectsInThisGame[12].GetComponent<Collider2D>();
-                    bellCollider.enabled = true;
+                    hiddenObjectsInThisGame[12].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Swiss army knife":
-                    Collider2D swissArmyKnifeCollider = hiddenObjectsInThisGame[13].GetComponent<Collider2D>();
-                    swissArmyKnifeCollider.enabled = true;
+                    hiddenObjectsInThisGame[13].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Seashell":
-                    Collider2D seaShellCollider = hiddenObjectsInThisGame[14].GetComponent<Collider2D>();
-                    seaShellCollider.enabled = true;
+                    hiddenObjectsInThisGame[14].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Key":
-                    Collider2D keyCollider = hiddenObjectsInThisGame[15].GetComponent<Collider2D>();
-                    keyCollider.enabled = true;
+                    hiddenObjectsInThisGame[15].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Hairbrush":
-                    Collider2D hairBrushCollider = hiddenObjectsInThisGame[16].GetComponent<Collider2D>();
-                    hairBrushCollider.enabled = true;
+                    hiddenObjectsInThisGame[16].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Diamond ring":
-                    Collider2D diamondRingCollider = hiddenObjectsInThisGame[17].GetComponent<Collider2D>();
-                    diamondRingCollider.enabled = true;
+                    hiddenObjectsInThisGame[17].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Perfume":
-                    Collider2D perfumeCollider = hiddenObjectsInThisGame[18].GetComponent<Collider2D>();
-                    perfumeCollider.enabled = true;
+                    hiddenObjectsInThisGame[18].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Cane":
-                    Collider2D caneCollider = hiddenObjectsInThisGame[19].GetComponent<Collider2D>();
-                    caneCollider.enabled = true;
+                    hiddenObjectsInThisGame[19].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Butterfly":
-                    Collider2D buttefryColider = hiddenObjectsInThisGame[20].GetComponent<Collider2D>();
-                    buttefryColider.enabled = true;
+                    hiddenObjectsInThisGame[20].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Hammer":
-                    Collider2D hammerColider = hiddenObjectsInThisGame[21].GetComponent<Collider2D>();
-                    hammerColider.enabled = true;
+                    hiddenObjectsInThisGame[21].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Scroll":
-                    Collider2D scrollColider = hiddenObjectsInThisGame[22].GetComponent<Collider2D>();
-                    scrollColider.enabled = true;
+                    hiddenObjectsInThisGame[22].GetComponent<Collider2D>().enabled = true;
                     break;
-                // The variable name is irrelevant. Index 23 must hold the shuttlecock object.
                 case "Shuttlecock":
-                    Collider2D ballloonColider = hiddenObjectsInThisGame[23].GetComponent<Collider2D>();
-                    ballloonColider.enabled = true;
+                    hiddenObjectsInThisGame[23].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Fetter":
-                    Collider2D fetterColider = hiddenObjectsInThisGame[24].GetComponent<Collider2D>();
-                    fetterColider.enabled = true;
+                    hiddenObjectsInThisGame[24].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Clay jar":
-                    Collider2D clayJarColider = hiddenObjectsInThisGame[25].GetComponent<Collider2D>();
-                    clayJarColider.enabled = true;
+                    hiddenObjectsInThisGame[25].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Apple":
-                    Collider2D appleColider = hiddenObjectsInThisGame[26].GetComponent<Collider2D>();
-                    appleColider.enabled = true;
+                    hiddenObjectsInThisGame[26].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Grapes":
-                    Collider2D grapesColider = hiddenObjectsInThisGame[27].GetComponent<Collider2D>();
-                    grapesColider.enabled = true;
+                    hiddenObjectsInThisGame[27].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Camera":
-                    Collider2D cameraColider = hiddenObjectsInThisGame[28].GetComponent<Collider2D>();
-                    cameraColider.enabled = true;
+                    hiddenObjectsInThisGame[28].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Earrings":
-                    Collider2D earringsColider = hiddenObjectsInThisGame[29].GetComponent<Collider2D>();
-                    earringsColider.enabled = true;
+                    hiddenObjectsInThisGame[29].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Spear":
-                    Collider2D spearColider = hiddenObjectsInThisGame[30].GetComponent<Collider2D>();
-                    spearColider.enabled = true;
+                    hiddenObjectsInThisGame[30].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Blueberries":
-                    Collider2D blueberriesColider = hiddenObjectsInThisGame[31].GetComponent<Collider2D>();
-                    blueberriesColider.enabled = true;
+                    hiddenObjectsInThisGame[31].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Megaphone":
-                    Collider2D megaphoneColider = hiddenObjectsInThisGame[32].GetComponent<Collider2D>();
-                    megaphoneColider.enabled = true;
+                    hiddenObjectsInThisGame[32].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Gloves":
-                    Collider2D glovesColider = hiddenObjectsInThisGame[33].GetComponent<Collider2D>();
-                    glovesColider.enabled = true;
+                    hiddenObjectsInThisGame[33].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Lipstick":
-                    Collider2D lipstickColider = hiddenObjectsInThisGame[34].GetComponent<Collider2D>();
-                    lipstickColider.enabled = true;
+                    hiddenObjectsInThisGame[34].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Wheel":
-                    Collider2D wheelColider = hiddenObjectsInThisGame[35].GetComponent<Collider2D>();
-                    wheelColider.enabled = true;
+                    hiddenObjectsInThisGame[35].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Racket":
-                    Collider2D racketColider = hiddenObjectsInThisGame[36].GetComponent<Collider2D>();
-                    racketColider.enabled = true;
+                    hiddenObjectsInThisGame[36].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Mushroom":
-                    Collider2D mushroomColider = hiddenObjectsInThisGame[37].GetComponent<Collider2D>();
-                    mushroomColider.enabled = true;
+                    hiddenObjectsInThisGame[37].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Bottle":
-                    Collider2D bottleColider = hiddenObjectsInThisGame[38].GetComponent<Collider2D>();
-                    bottleColider.enabled = true;
+                    hiddenObjectsInThisGame[38].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Sunglasses":
-                    Collider2D suglassesColider = hiddenObjectsInThisGame[39].GetComponent<Collider2D>();
-                    suglassesColider.enabled = true;
+                    hiddenObjectsInThisGame[39].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Roses":
-                    Collider2D rosesColider = hiddenObjectsInThisGame[40].GetComponent<Collider2D>();
-                    rosesColider.enabled = true;
+                    hiddenObjectsInThisGame[40].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Padlock":
-                    Collider2D padlockColider = hiddenObjectsInThisGame[41].GetComponent<Collider2D>();
-                    padlockColider.enabled = true;
+                    hiddenObjectsInThisGame[41].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Animal skull":
-                    Collider2D animalSkullColider = hiddenObjectsInThisGame[42].GetComponent<Collider2D>();
-                    animalSkullColider.enabled = true;
+                    hiddenObjectsInThisGame[42].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Tribal mask":
-                    Collider2D tribalMaskColider = hiddenObjectsInThisGame[43].GetComponent<Collider2D>();
-                    tribalMaskColider.enabled = true;
+                    hiddenObjectsInThisGame[43].GetComponent<Collider2D>().enabled = true;
                     break;
                 case "Lion":
-                    Collider2D lionColider = hiddenObjectsInThisGame[44].GetComponent<Collider2D>();
-                    lionColider.enabled = true;
+                    hiddenObjectsInThisGame[44].GetComponent<Collider2D>().enabled = true;
                     break;
                 // Highest index used is 45. Adding an item requires a new table value of 54, a
                 // case with index 46, and the object in the scene array.
                 case "Chameleon":
-                    Collider2D chameleonColider = hiddenObjectsInThisGame[45].GetComponent<Collider2D>();
-                    chameleonColider.enabled = true;
+                    hiddenObjectsInThisGame[45].GetComponent<Collider2D>().enabled = true;
                     break;
             }
             // The front key is removed even if it matched no case, so an unrecognised name is
